@@ -11,7 +11,7 @@ namespace EfRepPatTest.Service
     public class CategoryService : ICategoryService
     {
         #region fields
-        IRepository<Category> categroyRepository;
+        IRepository<Category> categoryRepository;
         #endregion fields
 
         #region ctors
@@ -19,9 +19,9 @@ namespace EfRepPatTest.Service
         /// The repository is stored as given, with no null check, so a null repository fails only
         /// when a method first uses it.
         /// </summary>
-        public CategoryService(IRepository<Category> categroyRepository)
+        public CategoryService(IRepository<Category> categoryRepository)
         {
-            this.categroyRepository = categroyRepository;
+            this.categoryRepository = categoryRepository;
         }
         #endregion ctors
 
@@ -35,7 +35,7 @@ namespace EfRepPatTest.Service
             // ToList runs the repository query once and copies the results into a new list, so
             // changes to the list never reach the repository. An empty store gives an empty list,
             // not null.
-            return categroyRepository.GetAll().ToList<Category>();
+            return categoryRepository.GetAll().ToList<Category>();
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace EfRepPatTest.Service
             if (0 == id)
                 return null;
 
-            return categroyRepository.GetById(id);
+            return categoryRepository.GetById(id);
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace EfRepPatTest.Service
             if (null == model)
                 throw new ArgumentNullException("category");
 
-            categroyRepository.Insert(model);
+            categoryRepository.Insert(model);
         }
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace EfRepPatTest.Service
             if (null == model)
                 throw new ArgumentNullException("category");
 
-            categroyRepository.Update(model);
+            categoryRepository.Update(model);
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace EfRepPatTest.Service
             if (null == model)
                 throw new ArgumentNullException("category");
 
-            categroyRepository.Delete(model);
+            categoryRepository.Delete(model);
         }
         #endregion ICategoryService Members
     }
